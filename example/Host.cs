@@ -17,15 +17,15 @@ public static class Host
             System.Console.WriteLine(Step(line));
     }
 
-    public static string Step(string line)
+    public static string Step(string line, int fps = 60)
     {
         if ("initPlay pause play menu exit".Split().Contains(line))
             typeof(uiManager).GetMethod(line).Invoke(ui, null);
         if (SceneManager.next is { } scene)
             Build(scene);
         Input.axes["Horizontal"] = line == "right" ? 1 : line == "left" ? -1 : 0;
-        for (int i = 0; i < 60; i++)
-            Engine.Frame(1 / 60f);
+        for (int i = 0; i < fps; i++)
+            Engine.Frame(1f / fps);
         var car = Engine.live.Contains(player) ? player.transform.position.x.ToString("0.00") : "gone";
         return $"{ui.t.text}, time {Time.timeScale}, buttons {(ui.b[0].gameObject.activeSelf ? "on" : "off")}, car {car}, "
             + $"traffic {Engine.live.Count(o => o.tag == "enemy")}, road {road?.material.mainTextureOffset.y ?? 0:0.00}";
@@ -52,7 +52,7 @@ public static class Host
         var car = new GameObject { tag = "enemy" };
         Engine.live.Remove(car);
         car.AddComponent<Rigidbody2D>();
-        car.AddComponent<trafficMovement>().speed = -150;
+        car.AddComponent<trafficMovement>().speed = -2.5f;
         var spawn = At(6).AddComponent<carSpawn>();
         spawn.maxPos = maxPos;
         spawn.car = new[] { car, car, car, car };

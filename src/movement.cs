@@ -4,7 +4,7 @@ public class movement : MonoBehaviour
 {
     public uiManager ui;
     private Rigidbody2D rb;
-    public float speed = 160;
+    public float speed = 2.67f;
 
     // Start is called before the first frame update
     void Start()
@@ -28,9 +28,7 @@ public class movement : MonoBehaviour
 
     void mov(){
         float hor = Input.GetAxis("Horizontal");
-        // Velocity is scaled by deltaTime, so the same input gives lower speed at higher frame
-        // rates.
-        rb.velocity = new Vector2(hor * speed * Time.deltaTime, 0);
+        rb.velocity = new Vector2(hor * speed, 0);
         if(hor == 0)
             rb.velocity = Vector2.zero;
     }

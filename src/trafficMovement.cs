@@ -9,8 +9,6 @@ public class trafficMovement : MonoBehaviour
     void Start()
     {
         rb = GetComponent<Rigidbody2D>();
-        // Velocity is set once from the first frame's deltaTime, so drive speed depends on startup
-        // frame time.
-        rb.velocity = new Vector3 (0, speed * Time.deltaTime, 0);
+        rb.velocity = new Vector3 (0, speed, 0);
     }
 }

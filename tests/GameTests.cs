@@ -6,10 +6,10 @@ public class GameTests
 {
     public GameTests() { Time.timeScale = 1; Time.time = 0; Host.Build("game"); }
 
-    static string Play(string lines) => lines.Split(',').Aggregate("", (_, line) => Host.Step(line));
+    static string Play(string lines, int fps = 60) => lines.Split(',').Aggregate("", (_, line) => Host.Step(line, fps));
 
-    [Fact]
-    public void Driving() => Assert.Equal("Score: 11, time 1, buttons off, car 2.67, traffic 5, road 5.50", Play("right,,,,,,,,,,"));
+    [Theory, InlineData(60), InlineData(30)]
+    public void Driving(int fps) => Assert.Equal("Score: 11, time 1, buttons off, car 2.67, traffic 5, road 5.50", Play("right,,,,,,,,,,", fps));
 
     [Fact]
     public void Crash()
