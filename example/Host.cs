@@ -39,7 +39,6 @@ public static class Host
         ui.t = new GameObject().AddComponent<Text>();
         ui.b = new[] { new GameObject().AddComponent<Button>() };
         ui.b[0].gameObject.SetActive(false);
-        player = null;
         road = null;
         if (scene != "game")
             return;
